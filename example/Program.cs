@@ -1,5 +1,5 @@
-// The engine's part: creates the plane, sets its fields from name=value arguments as the inspector
-// would, calls Start once, then Update once a line of input (a frame), printing x y z after each.
+// The engine's part: sets the plane's fields from name=value arguments, calls Start once, then
+// Update for each line of input (a frame), printing x y z after each.
 using System;
 using UnityEngine;
 
