@@ -77,16 +77,15 @@ public class playerPlaneControl : MonoBehaviour
         {
             movementUp -= movementSpeed * Time.deltaTime;
         }
+        if (isMobile == isTrue)
+        {
+            isMouse = false;
+        }
         if (isMouse == isTrue)
         {
             // The mouse replaces the key and tilt result, mapping screen x to -0.5..0.5. For
             // example, three quarters across the screen gives 0.25.
             movement = Input.mousePosition.x / Screen.width - 0.5f;
-        }
-        // The mouse is cleared only after it has already applied for this frame.
-        if (isMobile == isTrue)
-        {
-            isMouse = false;
         }
         // Clamping after every input keeps all control modes within the same limits.
         movement = Mathf.Clamp(movement, -0.4f, 0.4f);
