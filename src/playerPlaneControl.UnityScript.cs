@@ -57,7 +57,6 @@ public class playerPlaneControl : MonoBehaviour
     }
 
     public virtual void Update() {
-        bool isTrue = true;
         playerPlaneControl.playerTransform = base.transform;
         // A tilt beyond 0.1 in either direction moves the plane, giving a dead zone between -0.1
         // and 0.1. Keys and tilt add together, and left and right cancel out.
@@ -77,11 +76,11 @@ public class playerPlaneControl : MonoBehaviour
         {
             movementUp -= movementSpeed * Time.deltaTime;
         }
-        if (isMobile == isTrue)
+        if (isMobile)
         {
             isMouse = false;
         }
-        if (isMouse == isTrue)
+        if (isMouse)
         {
             // The mouse replaces the key and tilt result, mapping screen x to -0.5..0.5. For
             // example, three quarters across the screen gives 0.25.
