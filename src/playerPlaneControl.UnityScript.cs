@@ -60,11 +60,11 @@ public class playerPlaneControl : MonoBehaviour
         playerPlaneControl.playerTransform = base.transform;
         // A tilt beyond 0.1 in either direction moves the plane, giving a dead zone between -0.1
         // and 0.1. Keys and tilt add together, and left and right cancel out.
-        if (Input.GetKey(KeyCode.LeftArrow) || Input.GetKey(KeyCode.A) || !(Input.acceleration.y <= 0.1f))
+        if (Input.GetKey(KeyCode.LeftArrow) || Input.GetKey(KeyCode.A) || Input.acceleration.y > 0.1f)
         {
             movement -= movementSpeed * Time.deltaTime;
         }
-        if (Input.GetKey(KeyCode.RightArrow) || Input.GetKey(KeyCode.D) || !(Input.acceleration.y >= -0.1f))
+        if (Input.GetKey(KeyCode.RightArrow) || Input.GetKey(KeyCode.D) || Input.acceleration.y < -0.1f)
         {
             movement += movementSpeed * Time.deltaTime;
         }
