@@ -57,7 +57,7 @@ public class playerPlaneControl : MonoBehaviour
     }
 
     public virtual void Update() {
-        playerPlaneControl.playerTransform = base.transform;
+        playerPlaneControl.playerTransform = transform;
         // A tilt beyond 0.1 in either direction moves the plane, giving a dead zone between -0.1
         // and 0.1. Keys and tilt add together, and left and right cancel out.
         if (Input.GetKey(KeyCode.LeftArrow) || Input.GetKey(KeyCode.A) || Input.acceleration.y > 0.1f)
