@@ -47,9 +47,6 @@ public class playerPlaneControl : MonoBehaviour
         movementSpeed = 0.01f;
     }
 
-    static playerPlaneControl() {
-    }
-
     public virtual void Start() {
         // Static fields outlive the instance, so the value is reset here.
         playerPlaneControl.seekerTime = 0;
